@@ -1,0 +1,35 @@
+using UnityEngine;
+
+/// <summary>
+/// Banner ad timer: after 700 frames ShowAds is called every frame and a second counter hides the
+/// ad every 1500 of those frames.
+/// </summary>
+public class propaganda : MonoBehaviour {
+	private int templigado;
+	private int tempdesligado;
+    void Start () 
+	{
+		AdvertisementHandler.Instantiate("YOUR_ADMOB_AD_UNIT_ID",AdvertisementHandler.AdvSize.SMART_BANNER,AdvertisementHandler.AdvOrientation.HORIZONTAL,AdvertisementHandler.Position.BOTTOM,AdvertisementHandler.Position.TOP,false," ",AdvertisementHandler.AnimationInType.NO_ANIMATION,AdvertisementHandler.AnimationOutType.NO_ANIMATION,AdvertisementHandler.LevelOfDebug.LOW);
+        AdvertisementHandler.EnableAds();
+        AdvertisementHandler.ShowAds();
+    }
+
+    // Update is called once per frame
+    void Update () 
+	{
+		templigado ++;
+		if (templigado >= 700){
+        AdvertisementHandler.ShowAds();
+		tempdesligado ++;
+		}
+		if (tempdesligado >= 1500){
+		tempdesligado = 0;
+		AdvertisementHandler.HideAds();
+		}
+	}
+	void OnDisable()
+    {
+        // Releases ads when this object is disabled or the scene unloads.
+        AdvertisementHandler.DisableAds();
+    }
+}
