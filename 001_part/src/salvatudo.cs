@@ -25,6 +25,7 @@ public class salvatudo : MonoBehaviour
 	public static int tempcranio;
 	public static int tempdragao;
 	public static int moeda;
+	public static int pint;
 	
 	
 	//fase1

@@ -24,7 +24,7 @@ public class CriaGeloc : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
             Screen.sleepTimeout = -1;  //tela ligada sempre
             contador++;
 			if (contador > 180 && CriaObj < 50) {

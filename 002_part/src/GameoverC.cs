@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Game-over screen: reads the current level's score and record from salvatudoc each frame, offers
+/// Game-over screen: reads the current level's score and record from salvatudo each frame, offers
 /// replay or the level menu, and every fifth opening shows an interstitial ad.
 /// </summary>
 public class GameoverC : MonoBehaviour
@@ -31,7 +31,7 @@ public class GameoverC : MonoBehaviour
 		this.x = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
 		// Counts game-over screens; Update shows an ad and resets this counter once it passes 4,
 		// so one ad every five visits.
-		salvatudoc.pint++;
+		salvatudo.pint++;
 		if (this.ponto > this.recorde)
 		{
 			this.recorde = this.ponto;
@@ -71,21 +71,21 @@ public class GameoverC : MonoBehaviour
 		// draw over the full-screen menu image.
 		if (GUI.Button(new Rect(0f, (float)Screen.height / 1.7f, (float)(Screen.width / 2), (float)(Screen.height / 5)), string.Empty, this.play))
 		{
-			salvatudoc.morte = 0;
-			salvatudoc.pause = 0;
-			if (salvatudoc.fase == 1)
+			salvatudo.morte = 0;
+			salvatudo.pause = 0;
+			if (salvatudo.fase == 1)
 			{
 				Application.LoadLevel("fase1");
 			}
-			if (salvatudoc.fase == 2)
+			if (salvatudo.fase == 2)
 			{
 				Application.LoadLevel("fase2");
 			}
-			if (salvatudoc.fase == 3)
+			if (salvatudo.fase == 3)
 			{
 				Application.LoadLevel("fase3");
 			}
-			if (salvatudoc.fase == 4)
+			if (salvatudo.fase == 4)
 			{
 				Application.LoadLevel(Application.loadedLevelName);
 				Application.LoadLevel("fase4");
@@ -117,53 +117,53 @@ public class GameoverC : MonoBehaviour
 	private void Update()
 	{
 		// Runs every frame, so the ad can fire right after Start raises the counter.
-		if (salvatudoc.pint > 4)
+		if (salvatudo.pint > 4)
 		{
-			salvatudoc.pint = 0;
+			salvatudo.pint = 0;
 			this.x.showInterstitial();
 		}
 		this.escrita.fontSize = Screen.height / 5;
 		// Forced every frame so the level's death state stays 2 while this screen is open.
-		salvatudoc.morte = 2;
-		if (salvatudoc.fase == 1)
+		salvatudo.morte = 2;
+		if (salvatudo.fase == 1)
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel("fase1");
 			}
-			this.ponto = salvatudoc.pontofase1;
-			this.recorde = salvatudoc.recordfase1;
-			this.morte = salvatudoc.mortefase1;
+			this.ponto = salvatudo.pontofase1;
+			this.recorde = salvatudo.recordfase1;
+			this.morte = salvatudo.mortefase1;
 		}
-		if (salvatudoc.fase == 2)
+		if (salvatudo.fase == 2)
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel("fase2");
 			}
-			this.ponto = salvatudoc.pontofase2;
-			this.recorde = salvatudoc.recordfase2;
-			this.morte = salvatudoc.mortefase2;
+			this.ponto = salvatudo.pontofase2;
+			this.recorde = salvatudo.recordfase2;
+			this.morte = salvatudo.mortefase2;
 		}
-		if (salvatudoc.fase == 3)
+		if (salvatudo.fase == 3)
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel("fase3");
 			}
-			this.ponto = salvatudoc.pontofase3;
-			this.recorde = salvatudoc.recordfase3;
-			this.morte = salvatudoc.mortefase3;
+			this.ponto = salvatudo.pontofase3;
+			this.recorde = salvatudo.recordfase3;
+			this.morte = salvatudo.mortefase3;
 		}
 		// Level 4 sets no death count, so morte keeps its previous value there.
-		if (salvatudoc.fase == 4)
+		if (salvatudo.fase == 4)
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel("fase4");
 			}
-			this.ponto = salvatudoc.pontofase4;
-			this.recorde = salvatudoc.recordfase4;
+			this.ponto = salvatudo.pontofase4;
+			this.recorde = salvatudo.recordfase4;
 		}
 		this.recordes.fontSize = Screen.width / 8;
 		this.mortes.fontSize = Screen.width / 8;

@@ -14,7 +14,7 @@ public class aguac : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-			if (salvatudoc.pause == 0 ) {
+			if (salvatudo.pause == 0 ) {
 				altura = transform.position.y;
 				if (subir < 0.06) {
 						subir = subir + 0.00001f;

@@ -39,45 +39,45 @@ public class botaoandarfase2 : MonoBehaviour
 	{
 		// Only clickable while unpaused; the same button is redrawn below without action so it
 		// stays visible.
-		if (salvatudoc.pause == 0 && GUI.Button(new Rect(0f, (float)(Screen.height / 9), (float)(Screen.width / 6), (float)(Screen.width / 6)), string.Empty, this.btpause))
+		if (salvatudo.pause == 0 && GUI.Button(new Rect(0f, (float)(Screen.height / 9), (float)(Screen.width / 6), (float)(Screen.width / 6)), string.Empty, this.btpause))
 		{
-			salvatudoc.pause = 1;
+			salvatudo.pause = 1;
 		}
-		if (salvatudoc.morte == 1)
+		if (salvatudo.morte == 1)
 		{
 			// The click is consumed even with no spare lives; only with vidas above zero does it
 			// restore three lives and resume.
-			if (GUI.Button(new Rect((float)(Screen.width / 5), (float)(Screen.height / 7 * 4), (float)(Screen.width / 3), (float)(Screen.height / 4)), string.Empty, this.mnovavida) && salvatudoc.vidas > 0)
+			if (GUI.Button(new Rect((float)(Screen.width / 5), (float)(Screen.height / 7 * 4), (float)(Screen.width / 3), (float)(Screen.height / 4)), string.Empty, this.mnovavida) && salvatudo.vidas > 0)
 			{
-				salvatudoc.vidas--;
+				salvatudo.vidas--;
 				botaoandarfase2.vida = 3;
-				salvatudoc.pause = 0;
-				salvatudoc.morte = 0;
+				salvatudo.pause = 0;
+				salvatudo.morte = 0;
 			}
 			if (GUI.Button(new Rect((float)(Screen.width / 9 * 5), (float)(Screen.height / 7 * 4), (float)(Screen.width / 3), (float)(Screen.height / 4)), string.Empty, this.mmorer))
 			{
-				salvatudoc.morte = 0;
+				salvatudo.morte = 0;
 				// Negative so the zero check in Update does not reopen this menu.
 				botaoandarfase2.vida = -2;
-				salvatudoc.pause = 0;
+				salvatudo.pause = 0;
 				personagem2.morto = 1;
 			}
 			if (GUI.Button(new Rect((float)(Screen.width / 5), (float)(Screen.height / 7 * 2), (float)(Screen.width / 3 * 2), (float)(Screen.height / 2)), string.Empty, this.menuima))
 			{
 			}
-			if (GUI.Button(new Rect((float)Screen.width / 4.5f, (float)Screen.height / 1.78f, 0f, 0f), string.Empty + salvatudoc.vidas, this.mescrita))
+			if (GUI.Button(new Rect((float)Screen.width / 4.5f, (float)Screen.height / 1.78f, 0f, 0f), string.Empty + salvatudo.vidas, this.mescrita))
 			{
 			}
 		}
-		if (salvatudoc.pause == 1 && salvatudoc.morte == 0)
+		if (salvatudo.pause == 1 && salvatudo.morte == 0)
 		{
 			if (GUI.Button(new Rect((float)(Screen.width / 3), 0f, (float)(Screen.width / 3 * 2), (float)(Screen.height / 7 * 2)), string.Empty, this.pcontinua))
 			{
-				salvatudoc.pause = 0;
+				salvatudo.pause = 0;
 			}
 			if (GUI.Button(new Rect((float)(Screen.width / 9), (float)(Screen.height / 3), (float)(Screen.width / 3 * 2), (float)(Screen.height / 4)), string.Empty, this.pretornar))
 			{
-				salvatudoc.pause = 0;
+				salvatudo.pause = 0;
 				Application.LoadLevel("recomesa");
 			}
 			if (GUI.Button(new Rect((float)(Screen.width / 3), (float)(Screen.height / 7 * 4), (float)(Screen.width / 3 * 2), (float)(Screen.height / 4)), string.Empty, this.pmenu))
@@ -88,7 +88,7 @@ public class botaoandarfase2 : MonoBehaviour
 			{
 			}
 		}
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (GUI.Button(new Rect(0f, (float)(Screen.height / 9), (float)(Screen.width / 6), (float)(Screen.width / 6)), string.Empty, this.btpause))
 			{
@@ -144,8 +144,8 @@ public class botaoandarfase2 : MonoBehaviour
 		// and menus here.
 		botaoandarfase2.vida = 3;
 		botaoandarfase2.pontofase2 = 0;
-		salvatudoc.pause = 0;
-		salvatudoc.morte = 0;
+		salvatudo.pause = 0;
+		salvatudo.morte = 0;
 		this.pontod = (float)(Screen.width / 13 * 6);
 		this.pontos.fontSize = Screen.width / 10;
 		this.mescrita.fontSize = Screen.width / 10;
@@ -158,22 +158,22 @@ public class botaoandarfase2 : MonoBehaviour
 			// Calling OnGUI from Update draws nothing useful; the toggle below is what changes
 			// state.
 			this.OnGUI();
-			if (salvatudoc.pause == 0)
+			if (salvatudo.pause == 0)
 			{
-				salvatudoc.pause = 1;
+				salvatudo.pause = 1;
 			}
 			else
 			{
-				salvatudoc.pause = 0;
+				salvatudo.pause = 0;
 			}
 		}
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (this.tempjoga <= 152)
 			{
 				this.tempjoga++;
 			}
-			salvatudoc.pontofase2 = botaoandarfase2.pontofase2;
+			salvatudo.pontofase2 = botaoandarfase2.pontofase2;
 			this.contfogo++;
 			// Extra-life pickups can push vida above 3; it is capped back to 3 here.
 			if (botaoandarfase2.vida >= 4)
@@ -183,8 +183,8 @@ public class botaoandarfase2 : MonoBehaviour
 			// Zero lives opens the death menu and pauses the game.
 			if (botaoandarfase2.vida == 0 || Input.GetKey("m"))
 			{
-				salvatudoc.morte = 1;
-				salvatudoc.pause = 1;
+				salvatudo.morte = 1;
+				salvatudo.pause = 1;
 			}
 			// Score x position moves left as digits grow: at 1300 wide, 600 below 10, 552 from 10,
 			// 516 from 100.

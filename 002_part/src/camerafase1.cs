@@ -36,31 +36,31 @@ public class camerafase1 : MonoBehaviour
 	public float pZ;
 	private void OnGUI()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (GUI.Button(new Rect(0f, Screen.height / 9, Screen.width / 6, Screen.width / 6), string.Empty, btpause))
 			{
-				salvatudoc.pause = 1;
+				salvatudo.pause = 1;
 			}
 		}
-		// Death dialog. salvatudoc.morte stays 1 while it waits for a choice.
-		if (salvatudoc.morte == 1)
+		// Death dialog. salvatudo.morte stays 1 while it waits for a choice.
+		if (salvatudo.morte == 1)
 		{
 			if (GUI.Button(new Rect(Screen.width / 5, Screen.height / 7 * 4, Screen.width / 3, Screen.height / 4), string.Empty, mnovavida))
 			{
 				// A revive costs one stored life. With none left, the button does nothing.
-				if (salvatudoc.vidas > 0)
+				if (salvatudo.vidas > 0)
 				{
-					salvatudoc.vidas--;
+					salvatudo.vidas--;
 					personagem1.dragao = 1;
-					salvatudoc.pause = 0;
-					salvatudoc.morte = 0;
+					salvatudo.pause = 0;
+					salvatudo.morte = 0;
 				}
 			}
 			if (GUI.Button(new Rect(Screen.width / 9 * 5, Screen.height / 7 * 4, Screen.width / 3, Screen.height / 4), string.Empty, mmorer))
 			{
-				salvatudoc.morte = 0;
-				salvatudoc.pause = 0;
+				salvatudo.morte = 0;
+				salvatudo.pause = 0;
 				personagem1.morte = 1;
 			}
 			// Backdrop with no action. IMGUI gives a click to the first button drawn under it, so
@@ -69,22 +69,22 @@ public class camerafase1 : MonoBehaviour
 			{
 			}
 			// A zero-size rect draws the lives count as text only.
-			if (GUI.Button(new Rect(Screen.width / 4.5f, Screen.height / 1.78f, 0f, 0f), string.Empty + salvatudoc.vidas, mescrita))
+			if (GUI.Button(new Rect(Screen.width / 4.5f, Screen.height / 1.78f, 0f, 0f), string.Empty + salvatudo.vidas, mescrita))
 			{
 			}
 		}
-		if (salvatudoc.pause == 1)
+		if (salvatudo.pause == 1)
 		{
 			// The pause menu stays hidden while the death dialog is open.
-			if (salvatudoc.morte == 0)
+			if (salvatudo.morte == 0)
 			{
 				if (GUI.Button(new Rect(Screen.width / 3, 0f, Screen.width / 3 * 2, Screen.height / 7 * 2), string.Empty, pcontinua))
 				{
-					salvatudoc.pause = 0;
+					salvatudo.pause = 0;
 				}
 				if (GUI.Button(new Rect(Screen.width / 9, Screen.height / 3, Screen.width / 3 * 2, Screen.height / 4), string.Empty, pretornar))
 				{
-					salvatudoc.pause = 0;
+					salvatudo.pause = 0;
 					Application.LoadLevel("recomesa");
 				}
 				if (GUI.Button(new Rect(Screen.width / 3, Screen.height / 7 * 4, Screen.width / 3 * 2, Screen.height / 4), string.Empty, pmenu))
@@ -96,7 +96,7 @@ public class camerafase1 : MonoBehaviour
 				}
 			}
 		}
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (GUI.Button(new Rect(0f, Screen.height / 9, Screen.width / 6, Screen.width / 6), string.Empty, btpause))
 			{
@@ -118,8 +118,8 @@ public class camerafase1 : MonoBehaviour
 	private void Start()
 	{
 		// Statics survive scene loads, so each start of the level resets them.
-		salvatudoc.pause = 0;
-		salvatudoc.morte = 0;
+		salvatudo.pause = 0;
+		salvatudo.morte = 0;
 		pontofase1 = 0;
 		tempo = 2f;
 		// Integer division: at width 1080, 1080/13 = 83, and 83 * 6 puts the score at x 498.
@@ -132,26 +132,26 @@ public class camerafase1 : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown("p"))
 		{
-			if (salvatudoc.pause == 0)
+			if (salvatudo.pause == 0)
 			{
-				salvatudoc.pause = 1;
+				salvatudo.pause = 1;
 			}
 			else
 			{
-				salvatudoc.pause = 0;
+				salvatudo.pause = 0;
 			}
 			// Zeroing the shared step stops both background tiles, which translate by it every
 			// frame.
 			cenariofase1aa.temp = 0f;
 		}
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (tempjoga <= 152)
 			{
 				tempjoga++;
 			}
 			tsalvar = salvar;
-			salvatudoc.pontofase1 = pontofase1;
+			salvatudo.pontofase1 = pontofase1;
 			// The score shifts left as digits grow. At width 1080 it sits at x 462 for two digits
 			// and 432 for three or more.
 			if (pontofase1 >= 10)

@@ -13,46 +13,46 @@ public class camerafase4 : MonoBehaviour {
 	public GUIStyle menuima, mnovavida, mmorer, mescrita;
 	public float pX, pY, pZ;
 	void OnGUI(){
-		if (salvatudoc.pause == 0) {	
+		if (salvatudo.pause == 0) {	
 			if(GUI.Button(new Rect(0,Screen.height/9,Screen.width/6,Screen.width/6),"",btpause)){
-				salvatudoc.pause=1;
+				salvatudo.pause=1;
 			}
 		}
-		if (salvatudoc.morte == 1) {	
+		if (salvatudo.morte == 1) {	
 		
 			// The button is the left operand, so it is drawn even with no lives left. A click
 			// spends a life, grants 100 frames of flight and raises matafenix so every fenixc
 			// removes itself.
-			if(GUI.Button(new Rect(Screen.width/5,Screen.height/7*4,Screen.width/3,Screen.height/4),"",mnovavida)&&salvatudoc.vidas>0){
-				salvatudoc.vidas--;
+			if(GUI.Button(new Rect(Screen.width/5,Screen.height/7*4,Screen.width/3,Screen.height/4),"",mnovavida)&&salvatudo.vidas>0){
+				salvatudo.vidas--;
 				personagemf4.tdragao=100;
 				personagemf4.dragao=1;
-				salvatudoc.pause=0;
-				salvatudoc.morte=0;
+				salvatudo.pause=0;
+				salvatudo.morte=0;
 				matafenix=1;
 			}
 			// Setting personagemf4.morte makes personagemf4.Update load the game-over scene.
 			if(GUI.Button(new Rect(Screen.width/9*5,Screen.height/7*4,Screen.width/3,Screen.height/4),"",mmorer)){
 				personagemf4.morte=1;
-				salvatudoc.morte=0;
-				salvatudoc.pause=0;
+				salvatudo.morte=0;
+				salvatudo.pause=0;
 			}
 			if(GUI.Button(new Rect(Screen.width/5,Screen.height/7*2,Screen.width/3*2,Screen.height/2),"",menuima)){
 			
 			}
-			if(GUI.Button (new Rect(Screen.width/4.5f,Screen.height/1.78f,0,0),""+salvatudoc.vidas,mescrita)){}
+			if(GUI.Button (new Rect(Screen.width/4.5f,Screen.height/1.78f,0,0),""+salvatudo.vidas,mescrita)){}
 		
 		}
 		
 		// The pause screen only shows while the death screen is closed.
-		if (salvatudoc.pause == 1 && salvatudoc.morte==0) {
+		if (salvatudo.pause == 1 && salvatudo.morte==0) {
 			
 			
 			if(GUI.Button(new Rect(Screen.width/3,0,Screen.width/3*2,Screen.height/7*2),"",pcontinua)){
-				salvatudoc.pause=0;
+				salvatudo.pause=0;
 			}
 			if(GUI.Button(new Rect(Screen.width/9,Screen.height/3,Screen.width/3*2,Screen.height/4),"",pretornar)){
-				salvatudoc.pause=0;
+				salvatudo.pause=0;
 				Application.LoadLevel(Application.loadedLevelName);
 			}
 			if(GUI.Button(new Rect(Screen.width/3,Screen.height/7*4,Screen.width/3*2,Screen.height/4),"",pmenu)){
@@ -63,7 +63,7 @@ public class camerafase4 : MonoBehaviour {
 			}
 		}
 		
-		if (salvatudoc.pause == 0) {	
+		if (salvatudo.pause == 0) {	
 		if(GUI.Button(new Rect(0,Screen.height/9,Screen.width/6,Screen.width/6),"",btpause)){
 		}
 		}
@@ -78,10 +78,10 @@ public class camerafase4 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.Escape)||Input.GetKeyDown("p")){
-			if (salvatudoc.pause == 0) {
-				salvatudoc.pause = 1;
+			if (salvatudo.pause == 0) {
+				salvatudo.pause = 1;
 			}else{
-				salvatudoc.pause=0;
+				salvatudo.pause=0;
 			}
 		}
 		// matafenix stays 1 for 21 frames, long enough for every fenixc Update to see it before it

@@ -11,7 +11,7 @@ public class cenariofase3a : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-			if (salvatudoc.pause == 0 && movigeloc.mortegelo == 0 ) {
+			if (salvatudo.pause == 0 && movigeloc.mortegelo == 0 ) {
 					// Scrolls at 0.03 per frame and wraps to about 65.5 past -30 to tile with the
 					// other background piece.
 					transform.Translate(-0.03f, 0f, 0f);

@@ -11,7 +11,7 @@ public class cenariofase3b : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-			if (salvatudoc.pause == 0 && movigeloc.mortegelo == 0 ) {
+			if (salvatudo.pause == 0 && movigeloc.mortegelo == 0 ) {
 					// Same scroll as cenariofase3a but wraps at 65.5, slightly apart from its
 					// partner's 65.48.
 					transform.Translate(-0.03f, 0f, 0f);

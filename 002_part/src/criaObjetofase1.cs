@@ -22,7 +22,7 @@ public class criaObjetofase1 : MonoBehaviour
 
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			// -1 is SleepTimeout.NeverSleep, which keeps the screen on while unpaused.
 			Screen.sleepTimeout = -1;

@@ -24,7 +24,7 @@ public class criaobjetofase2 : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			// Spawn rate never drops below 4 per frame.
 			if (criaobjetofase2.CriaObj < 4f)

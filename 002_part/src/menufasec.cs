@@ -51,17 +51,17 @@ public class menufasec : MonoBehaviour
 		if (GUI.Button(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, menu))
 		{
 		}
-		// Best scores come from salvatudoc. escrita's font size is reset each Update.
-		if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 3.2f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudoc.recordfase1, escrita))
+		// Best scores come from salvatudo. escrita's font size is reset each Update.
+		if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 3.2f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudo.recordfase1, escrita))
 		{
 		}
-		if (GUI.Button(new Rect(Screen.width / 1.51f, Screen.height / 3.2f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudoc.recordfase2, escrita))
+		if (GUI.Button(new Rect(Screen.width / 1.51f, Screen.height / 3.2f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudo.recordfase2, escrita))
 		{
 		}
-		if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 1.62f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudoc.recordfase3, escrita))
+		if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 1.62f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudo.recordfase3, escrita))
 		{
 		}
-		if (GUI.Button(new Rect(Screen.width / 1.48f, Screen.height / 1.61f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudoc.recordfase4, escrita))
+		if (GUI.Button(new Rect(Screen.width / 1.48f, Screen.height / 1.61f, Screen.width / 2, Screen.height / 3.5f), string.Empty + salvatudo.recordfase4, escrita))
 		{
 		}
 		if (GUI.Button(new Rect(Screen.width / 1.51f, Screen.height / 1.9f, Screen.width / 2, Screen.height / 3.5f), string.Empty, escrita))

@@ -23,7 +23,7 @@ public class moviburacofase1 : MonoBehaviour
 
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			contador++;
 			transform.Translate(0f, velocidade, 0f);

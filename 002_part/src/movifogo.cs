@@ -60,7 +60,7 @@ public class movifogo : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			// Below y -5 the shot is off-screen and removed.
 			if (base.transform.position.y < -5f)

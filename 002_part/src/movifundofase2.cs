@@ -16,7 +16,7 @@ public class movifundofase2 : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			base.transform.Translate(movifundofase2.andarfundo, 0f, 0f);
 			if (base.transform.position.x > 12.037)

@@ -16,7 +16,7 @@ public class movifundofase2b : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			base.transform.Translate(movifundofase2b.andarfundo2, 0f, 0f);
 			if (base.transform.position.x > 4d)

@@ -10,7 +10,7 @@ public class movigeloc : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		   if (salvatudoc.pause == 0) {
+		   if (salvatudo.pause == 0) {
 			// ponto ensures each block scores once when it passes x -1.5.
 			if (transform.position.x < -1.5 && ponto == 0){
 				personagem3.pontofase3++;

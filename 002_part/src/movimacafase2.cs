@@ -17,11 +17,11 @@ public class movimacafase2 : MonoBehaviour
 		if (aColisao.gameObject.name == "personagem")
 		{
 			// Sound flag depends on the level, since each level has its own character script.
-			if (salvatudoc.fase == 1)
+			if (salvatudo.fase == 1)
 			{
 				personagemsomfase1.ganho = true;
 			}
-			if (salvatudoc.fase == 2)
+			if (salvatudo.fase == 2)
 			{
 				imagpersonagemfase2.ganho = true;
 			}
@@ -44,9 +44,9 @@ public class movimacafase2 : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
-			if (salvatudoc.fase == 1)
+			if (salvatudo.fase == 1)
 			{
 				this.pY = base.transform.position.y;
 				this.pX = base.transform.position.x;
@@ -60,7 +60,7 @@ public class movimacafase2 : MonoBehaviour
 				UnityEngine.Object.Destroy(base.gameObject);
 				UnityEngine.Object.Destroy(this);
 			}
-			if (salvatudoc.fase == 2)
+			if (salvatudo.fase == 2)
 			{
 				base.transform.Translate(0f, -0.09f, 0f);
 			}

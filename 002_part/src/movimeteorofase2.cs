@@ -94,7 +94,7 @@ public class movimeteorofase2 : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			this.tempanima++;
 			// Every 21 frames the x scale is negated to flip the sprite as a simple animation.

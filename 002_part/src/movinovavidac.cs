@@ -34,7 +34,7 @@ public class movinovavidac : MonoBehaviour
 	}
 	private void Update()
 	{
-		if (salvatudoc.pause == 0)
+		if (salvatudo.pause == 0)
 		{
 			if (base.transform.position.y < -5f)
 			{

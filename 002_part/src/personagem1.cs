@@ -31,24 +31,24 @@ public class personagem1 : MonoBehaviour {
 		// The four hole checks kill only while dragao is 0, so an active flight carries the
 		// character over any hole.
 		if(aColisao.gameObject.name=="buraco(Clone)" && dragao==0){
-			salvatudoc.morte=1;
-			salvatudoc.pause=1;
+			salvatudo.morte=1;
+			salvatudo.pause=1;
 			cenariofase1aa.temp=0;
 		}
 		if(aColisao.gameObject.name=="buracoeg(Clone)" && dragao==0){
-			salvatudoc.morte=1;
-			salvatudoc.pause=1;
+			salvatudo.morte=1;
+			salvatudo.pause=1;
 			cenariofase1aa.temp=0;
 		}
 		if(aColisao.gameObject.name=="buracog(Clone)" && dragao==0){
 			cenariofase1aa.temp=0;
-			salvatudoc.morte=1;
-			salvatudoc.pause=1;
+			salvatudo.morte=1;
+			salvatudo.pause=1;
 		}
 		if(aColisao.gameObject.name=="buracom(Clone)" && dragao==0){
 			cenariofase1aa.temp=0;
-			salvatudoc.morte=1;
-			salvatudoc.pause=1;
+			salvatudo.morte=1;
+			salvatudo.pause=1;
 		}
 		if(aColisao.gameObject.name=="pegafogo(Clone)" ){
 			dragao=1;
@@ -62,18 +62,18 @@ public class personagem1 : MonoBehaviour {
 	
 	void OnGUI() {
 		
-		// This spends one stored power; the flight then starts counting from salvatudoc.tempdragao
+		// This spends one stored power; the flight then starts counting from salvatudo.tempdragao
 		// instead of 0.
 		if(GUI.Button(new Rect(Screen.width/5*4,Screen.height/1.35f,Screen.width/5,Screen.width/5)," ",guipegadragao)){
-			if(salvatudoc.dragao>0){
-				salvatudoc.dragao=salvatudoc.dragao-1;
+			if(salvatudo.dragao>0){
+				salvatudo.dragao=salvatudo.dragao-1;
 				dragao=1;
-				tempdragao=salvatudoc.tempdragao;
+				tempdragao=salvatudo.tempdragao;
 			}
 			
 			
 		}
-		if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/1.335f,1,1)," "+salvatudoc.dragao,guipegadragaon)){
+		if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/1.335f,1,1)," "+salvatudo.dragao,guipegadragaon)){
 						
 			
 			
@@ -88,9 +88,9 @@ public class personagem1 : MonoBehaviour {
 		pepy=0;
 		diminui=1.5f;
 		velocidadecen=-0.02f;
-		salvatudoc.pause=0;
-		salvatudoc.morte=0;
-		salvatudoc.fase=1;
+		salvatudo.pause=0;
+		salvatudo.morte=0;
+		salvatudo.fase=1;
 		morte=0;
 		
 		animato = player.GetComponent<Animator>();
@@ -116,7 +116,7 @@ public class personagem1 : MonoBehaviour {
 		// only sideways.
 		gameObject.transform.position = new Vector3(transform.position.x, -4f,-1.8f);
 		
-		if(salvatudoc.pause==0){
+		if(salvatudo.pause==0){
 		tes=camerafase1.pontofase1;
 		
 		
@@ -152,8 +152,8 @@ public class personagem1 : MonoBehaviour {
 			
 			if(diminui<0){
 			diminui=0;
-				salvatudoc.mortefase1=salvatudoc.mortefase1+1;
-			salvatudoc.fase=1;
+				salvatudo.mortefase1=salvatudo.mortefase1+1;
+			salvatudo.fase=1;
 			Application.LoadLevel("menugameover");
 			Destroy(this);
 			Destroy(gameObject);}

@@ -62,10 +62,10 @@ public class personagem2 : MonoBehaviour {
 		// from going below zero.
 		criaobjetofase2.CriaObj-=2;
 	}
-	// Red pickup starts the helmet state for salvatudoc.tempcranio frames, counted down in Update.
+	// Red pickup starts the helmet state for salvatudo.tempcranio frames, counted down in Update.
 	if(aColisao.gameObject.name == "macavermelha(Clone)"){
 		macavermelha = 1;
-		tempver = salvatudoc.tempcranio;
+		tempver = salvatudo.tempcranio;
 	}
 	if(aColisao.gameObject.name == "macaverde(Clone)"){
 		macaverde = 1;
@@ -73,28 +73,28 @@ public class personagem2 : MonoBehaviour {
 	}
 	if(aColisao.gameObject.name == "pegafogo(Clone)"){
 		dragao = 1;
-		tempdrag = salvatudoc.tempdragao;
+		tempdrag = salvatudo.tempdragao;
 	}
 }
 void OnGUI(){
-	if(salvatudoc.pause == 0){
+	if(salvatudo.pause == 0){
 	// The && runs after GUI.Button, so a tap with no stock is still consumed by the button but
 	// does nothing.
-	if(GUI.Button(new Rect(Screen.width/1.25f, Screen.height/5*2 , Screen.width/5, Screen.width/5), string.Empty, guimacaverme ) && salvatudoc.cranio>0){
-		salvatudoc.cranio-=1;
+	if(GUI.Button(new Rect(Screen.width/1.25f, Screen.height/5*2 , Screen.width/5, Screen.width/5), string.Empty, guimacaverme ) && salvatudo.cranio>0){
+		salvatudo.cranio-=1;
 		macavermelha = 1;
-		tempver = salvatudoc.tempcranio;
+		tempver = salvatudo.tempcranio;
 	}
 	// Zero-size buttons only draw the remaining count as text; they cannot be tapped.
-	if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/2.45f ,0 ,0), " "+salvatudoc.cranio, guimacavermen )){
+	if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/2.45f ,0 ,0), " "+salvatudo.cranio, guimacavermen )){
 	}
-		if(GUI.Button(new Rect(Screen.width/1.25f, Screen.height/1.8f, Screen.width/5, Screen.width/5), string.Empty, guipegafogo )&& salvatudoc.dragao>0){
-		 salvatudoc.dragao-=1;
+		if(GUI.Button(new Rect(Screen.width/1.25f, Screen.height/1.8f, Screen.width/5, Screen.width/5), string.Empty, guipegafogo )&& salvatudo.dragao>0){
+		 salvatudo.dragao-=1;
 		 dragao = 1;
-		tempdrag = salvatudoc.tempdragao;
+		tempdrag = salvatudo.tempdragao;
 	}
 	// Unlike the pickup path, this resets tempdrag to 0, so flight lasts the full 500 frames.
-	if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/1.77f ,0 ,0), " "+salvatudoc.dragao, guipegafogon )){
+	if(GUI.Button(new Rect(Screen.width/1.235f,Screen.height/1.77f ,0 ,0), " "+salvatudo.dragao, guipegafogon )){
 		dragao = 1;
 		tempdrag =0;
 	}
@@ -104,12 +104,12 @@ void OnGUI(){
 /// Resets the shared pause, death and stage flags because statics survive scene loads.
 /// </summary>
 void Start () {
-		salvatudoc.pause = 0;
-		salvatudoc.morte = 0;
+		salvatudo.pause = 0;
+		salvatudo.morte = 0;
 		guimacavermen.fontSize =Screen.width/17;
 		guipegafogon.fontSize = Screen.width/17;
 		morto = 0;
-		salvatudoc.fase = 2;
+		salvatudo.fase = 2;
 		animato = player.GetComponent<Animator>();
 		animato.SetBool ("dinoandando", true);
 		animato.SetBool ("dinoparado", false);
@@ -117,7 +117,7 @@ void Start () {
 }
 
 void Update () {
-		if(salvatudoc.pause == 0){
+		if(salvatudo.pause == 0){
 		// Keeps the dinosaur pinned to ground height -4.25 unless shrunk or flying, which use
 		// their own heights.
 		if (macaverde == 0 && dragao == 0 ) {
@@ -223,7 +223,7 @@ void Update () {
 						animato.SetBool ("dinovoando", false);
 					}
 		// Flight ends after 500 frames counted from tempdrag; the pickup path starts it at
-		// salvatudoc.tempdragao, shortening the flight.
+		// salvatudo.tempdragao, shortening the flight.
 		if (tempdrag >= 500){
 			tempdrag = 0;
 			dragao = 0;

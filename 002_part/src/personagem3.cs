@@ -34,47 +34,47 @@ public class personagem3 : MonoBehaviour {
 	public GUIStyle btpause;
 
 	void OnGUI(){
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
 			if (GUI.Button (new Rect (0, Screen.height / 9, Screen.width / 6, Screen.width / 6), string.Empty, btpause)) {
-				salvatudoc.pause = 1;
+				salvatudo.pause = 1;
 			}
 	
 
 		
 		}
-		if(salvatudoc.morte == 1){
+		if(salvatudo.morte == 1){
 						 // Revive costs one life, lifts the bird to y -3 and starts 100 frames on
 						 // z -5.
-						 if (GUI.Button (new Rect (Screen.width / 5, Screen.height / 7 * 4, Screen.width / 3, Screen.height / 4), string.Empty, mnovavida ) && salvatudoc.vidas > 0) {
-									salvatudoc.vidas--;
+						 if (GUI.Button (new Rect (Screen.width / 5, Screen.height / 7 * 4, Screen.width / 3, Screen.height / 4), string.Empty, mnovavida ) && salvatudo.vidas > 0) {
+									salvatudo.vidas--;
 									pZ = transform.position.z;
 									pY = transform.position.y;
 									pX = transform.position.x;
 									gameObject.transform.position = new Vector3 (pX, -3, pZ);
-									salvatudoc.pause = 0;
-									salvatudoc.morte = 0;
+									salvatudo.pause = 0;
+									salvatudo.morte = 0;
 									reviver = 1;
 									velo = 0;
 						} 
 				// Giving up sets rotacaoc.morte, whose death sequence loads game over after 50
 				// frames.
 				if (GUI.Button (new Rect (Screen.width / 9 * 5, Screen.height / 7 * 4, Screen.width / 3, Screen.height / 4), string.Empty, mmorer )) {
-					salvatudoc.morte = 0;
-					salvatudoc.pause = 0;
+					salvatudo.morte = 0;
+					salvatudo.pause = 0;
 					rotacaoc.morte = 1;
 				}
 				if (GUI.Button (new Rect (Screen.width / 5, Screen.height / 7 * 2, Screen.width / 3 * 2, Screen.height / 2), string.Empty, menuima)) {
 				}
-				if (GUI.Button (new Rect (Screen.width / 4.5f, Screen.height / 1.78f, 0, 0), string.Empty + salvatudoc.vidas, mescrita)) {
+				if (GUI.Button (new Rect (Screen.width / 4.5f, Screen.height / 1.78f, 0, 0), string.Empty + salvatudo.vidas, mescrita)) {
 				}
 			}	
 		
-		if (salvatudoc.pause == 1 && salvatudoc.morte == 0) {
+		if (salvatudo.pause == 1 && salvatudo.morte == 0) {
 			if (GUI.Button (new Rect (Screen.width / 3, 0, Screen.width / 3 * 2, Screen.height / 7 * 2), string.Empty, pcontinua )) {
-					salvatudoc.pause = 0;
+					salvatudo.pause = 0;
 			}
 			if (GUI.Button (new Rect (Screen.width / 9, Screen.height / 3, Screen.width / 3 * 2, Screen.height / 4), string.Empty, pretornar )) {
-					salvatudoc.pause = 0;
+					salvatudo.pause = 0;
 					Application.LoadLevel ("recomesa");
 			}
 			if (GUI.Button (new Rect (Screen.width / 3, Screen.height / 7 * 4, Screen.width / 3 * 2, Screen.height / 4), string.Empty, pmenu )) {
@@ -86,7 +86,7 @@ public class personagem3 : MonoBehaviour {
 		}
 		// This draws the pause icon again without action, only for looks; the first copy handles
 		// the tap.
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
 			if (GUI.Button (new Rect (0, Screen.height / 9, Screen.width / 6, Screen.width / 6), string.Empty, btpause)) {
 			}
 			if (rotacaoc.morte == 0) {
@@ -105,30 +105,30 @@ public class personagem3 : MonoBehaviour {
 	void Start () {
 		rotacaoc.morte = 0;
 		pontofase3 = 0;
-		salvatudoc.fase = 3;
-		salvatudoc.pause = 0;
-		salvatudoc.morte = 0;
+		salvatudo.fase = 3;
+		salvatudo.pause = 0;
+		salvatudo.morte = 0;
 		pontod = Screen.width/13*6;
 		pontos.fontSize = Screen.height/10;
 		mescrita.fontSize = Screen.width/10;
 	}
 	void Update () {
-		intmorte = salvatudoc.morte;
+		intmorte = salvatudo.morte;
 		if (clickpause == 2) {
 			tempopause++;
 			OnGUI ();
 		}
 		if (Input.GetKeyDown (KeyCode.Escape) || Input.GetKeyDown ("p")) {
-			if (salvatudoc.morte != 1) {
+			if (salvatudo.morte != 1) {
 					OnGUI ();
-					if (salvatudoc.pause == 0) {
-							salvatudoc.pause = 1;
+					if (salvatudo.pause == 0) {
+							salvatudo.pause = 1;
 					} else {
-							salvatudoc.pause = 0;
+							salvatudo.pause = 0;
 					}
 			}
 		}
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
 
 					// Shifts the score label left as digits grow: width*6/14 at 10, width*6/15 at
 					// 100.
@@ -157,17 +157,17 @@ public class personagem3 : MonoBehaviour {
 							}
 					}
 					tempfrase ++;
-					salvatudoc.pontofase3 = pontofase3;
+					salvatudo.pontofase3 = pontofase3;
 					
 					// Medals only rise: 1 at 10 points, 2 at 50, 3 at 100.
-					if (pontofase3 == 10 && salvatudoc.medalhafase3 == 0) {
-							salvatudoc.medalhafase3 = 1;
+					if (pontofase3 == 10 && salvatudo.medalhafase3 == 0) {
+							salvatudo.medalhafase3 = 1;
 					}
-					if (pontofase3 == 50 && salvatudoc.medalhafase3 <= 1) {
-							salvatudoc.medalhafase3 = 2;
+					if (pontofase3 == 50 && salvatudo.medalhafase3 <= 1) {
+							salvatudo.medalhafase3 = 2;
 					}
 					if (pontofase3 == 100) {
-							salvatudoc.medalhafase3 = 3;
+							salvatudo.medalhafase3 = 3;
 					}
 		
 			if (transform.position.y > 1.176346) {
@@ -181,8 +181,8 @@ public class personagem3 : MonoBehaviour {
 				pY = transform.position.y;
 				pX = transform.position.x;
 				gameObject.transform.position = new Vector3(pX, -3, pZ);
-				salvatudoc.morte = 1;
-				salvatudoc.pause = 1;
+				salvatudo.morte = 1;
+				salvatudo.pause = 1;
 			}
 			transform.Translate (0, velo, 0);
 			// Gravity: speed drops 0.004 per frame down to about -0.12.

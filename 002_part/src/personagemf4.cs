@@ -42,24 +42,24 @@ private Animator animato;
 	//_________________________________________________________________________
 	
 	void OnGUI(){
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
 		
 		// The button is the left operand, so it is drawn at a count of 0. Flight lasts half of
-		// salvatudoc.tempdragao in frames.
-		if(GUI.Button(new Rect(Screen.width/5*4, Screen.height/1.28f,Screen.width/5,Screen.width/5),"",GUIdragao)&&salvatudoc.dragao>0){
-			salvatudoc.dragao--;
+		// salvatudo.tempdragao in frames.
+		if(GUI.Button(new Rect(Screen.width/5*4, Screen.height/1.28f,Screen.width/5,Screen.width/5),"",GUIdragao)&&salvatudo.dragao>0){
+			salvatudo.dragao--;
 			dragao=1;
-			tdragao=salvatudoc.tempdragao/2;
+			tdragao=salvatudo.tempdragao/2;
 		}
-		if(GUI.Button(new Rect(Screen.width/5*4, Screen.height/1.268f,Screen.width/5,Screen.width/5)," "+salvatudoc.dragao,GUIdragaon)){}
+		if(GUI.Button(new Rect(Screen.width/5*4, Screen.height/1.268f,Screen.width/5,Screen.width/5)," "+salvatudo.dragao,GUIdragaon)){}
 		
-		// The shield lasts salvatudoc.tempcranio frames and blocks deaths from the Morre layer.
-		if(GUI.Button(new Rect(0,Screen.height/1.28f,Screen.width/5,Screen.width/5),"",GUIcranio)&&salvatudoc.cranio>0){
-			salvatudoc.cranio--;
-			tcranio=salvatudoc.tempcranio;
+		// The shield lasts salvatudo.tempcranio frames and blocks deaths from the Morre layer.
+		if(GUI.Button(new Rect(0,Screen.height/1.28f,Screen.width/5,Screen.width/5),"",GUIcranio)&&salvatudo.cranio>0){
+			salvatudo.cranio--;
+			tcranio=salvatudo.tempcranio;
 			cranio=1;
 		}
-		if(GUI.Button(new Rect(0,Screen.height/1.268f,Screen.width/5,Screen.width/5)," "+salvatudoc.cranio,GUIcranion)){}
+		if(GUI.Button(new Rect(0,Screen.height/1.268f,Screen.width/5,Screen.width/5)," "+salvatudo.cranio,GUIcranion)){}
 		//ponto
 		if(GUI.Button (new Rect(pontod,Screen.height/5,100,30),""+pontofase4,pontos)){}
 		}
@@ -77,9 +77,9 @@ private Animator animato;
 		GUIcranion.fontSize = Screen.width /17;
 		morte = 0;
 		// Statics survive scene loads, so the death and pause flags are reset here.
-		salvatudoc.pause = 0;
-		salvatudoc.morte = 0;
-		salvatudoc.fase = 4;
+		salvatudo.pause = 0;
+		salvatudo.morte = 0;
+		salvatudo.fase = 4;
 		animato = player.GetComponent<Animator> ();
 		animato.SetBool ("pulando", false);
 		animato.SetBool ("caindo", false);
@@ -98,11 +98,11 @@ private Animator animato;
 			this.audio.Play();
 			tempmorte++;
 			if(tempmorte>30){
-			salvatudoc.morte=2;
+			salvatudo.morte=2;
 			Application.LoadLevel("menugameover");
 			}
 			}
-		if (salvatudoc.pause == 0) {
+		if (salvatudo.pause == 0) {
 		if(morte==1){
 			tempmorte++;
 			if(tempmorte>30){
@@ -113,7 +113,7 @@ private Animator animato;
 		// The score is the highest whole height reached, and it never goes down.
 		if (pontofase4< this.transform.position.y) {
 				pontofase4=(int)this.transform.position.y;
-				salvatudoc.pontofase4=pontofase4;
+				salvatudo.pontofase4=pontofase4;
 					}
 				// Moves the score left as digits grow. With a width of 1080 the position goes 498,
 				// then 462, then 432.
@@ -145,8 +145,8 @@ private Animator animato;
 		// A Morre hit with neither shield nor flight opens the death screen by setting pause.
 		if (sensorMorte||sensorMorte1||sensorMorte2) {
 			if (cranio == 0&&dragao==0) {
-				salvatudoc.morte=1;
-				salvatudoc.pause=1;
+				salvatudo.morte=1;
+				salvatudo.pause=1;
 				testea++;
 			}
 		}

@@ -19,8 +19,8 @@ public class rotacaoc : MonoBehaviour {
 	 {
  	 // Hitting an ice block opens the death/revive screen by pausing the game.
  	 if(aColisao.gameObject.name == "gelo(Clone)"){
- 	 	salvatudoc.morte = 1;
-		salvatudoc.pause = 1;
+ 	 	salvatudo.morte = 1;
+		salvatudo.pause = 1;
 		audio.Play();
 		
  	 }
@@ -56,8 +56,8 @@ public class rotacaoc : MonoBehaviour {
 					transform.eulerAngles = new Vector3 (pX, pY, -0.6658816f);
 				}
 				if(tempmorte > 50){
-				salvatudoc.morte = 0;
-				salvatudoc.pause = 0;
+				salvatudo.morte = 0;
+				salvatudo.pause = 0;
 				Application.LoadLevel("menugameover");
 				}
 		}

@@ -31,8 +31,8 @@ public class rotacaoimac : MonoBehaviour {
 				}
 				// Only clears the flags; the scene change is done by rotacaoc.
 				if(tempmorte > 50){
-				salvatudoc.morte = 0;
-				salvatudoc.pause = 0;
+				salvatudo.morte = 0;
+				salvatudo.pause = 0;
 				}
 		}
 		if(morte == 0){
