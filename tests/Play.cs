@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Runs the example's commands as a user types them and returns what it printed. Each run is a new
+// start of the program: the scripts' statics are cleared, as in a new process.
+static class Play
+{
+	public static string Run(int part, params string[] commands) => Run(part, true, commands);
+
+	public static string Run(int part, bool fresh, params string[] commands)
+	{
+		if (fresh) File.Delete("PlayerPrefs.txt");
+		foreach (FieldInfo f in typeof(salvatudo).Assembly.GetTypes()
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly))
+			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		var output = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(output);
+		try
+		{
+			Shell.Start(part);
+			foreach (string c in commands.SelectMany(c => c.Split('\n')))
+				if (!Shell.Run(c)) break;
+			Shell.Stop();
+		}
+		finally { Console.SetOut(console); }
+		return output.ToString();
+	}
+
+	// What salvatudo saved when a scene went, field by field as it writes them.
+	public static void Save(string dados) => File.WriteAllText("PlayerPrefs.txt", "DadosDino\t" + dados + "\n");
+
+	public static string Saved() => File.ReadAllText("PlayerPrefs.txt").Split('\t')[1].Trim();
+
+	public static string[] Lines(string output) => output.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
+}
