@@ -32,6 +32,7 @@ public static partial class Scenes
 				Obj("menugameover").AddComponent<GameoverC>();
 			}
 		});
+		Scene("fase1", Fase1);
 	}
 
 	// Every scene holds salvatudo, so each scene restores on load and saves on unload.

@@ -15,7 +15,7 @@ static class Play
 	public static string Run(int part, bool fresh, params string[] commands)
 	{
 		if (fresh) File.Delete("PlayerPrefs.txt");
-		foreach (FieldInfo f in typeof(salvatudo).Assembly.GetTypes()
+		foreach (FieldInfo f in typeof(salvatudo).Assembly.GetTypes().Append(typeof(AdvertisementHandler))
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsLiteral && !f.IsInitOnly))
 			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
@@ -25,9 +25,13 @@ static class Play
 		try
 		{
 			Shell.Start(part);
+			// The scene stays for the test to look at, unless the run ended.
 			foreach (string c in commands.SelectMany(c => c.Split('\n')))
-				if (!Shell.Run(c)) break;
-			Shell.Stop();
+				if (!Shell.Run(c))
+				{
+					Shell.Stop();
+					break;
+				}
 		}
 		finally { Console.SetOut(console); }
 		return output.ToString();
@@ -37,6 +41,13 @@ static class Play
 	public static void Save(string dados) => File.WriteAllText("PlayerPrefs.txt", "DadosDino\t" + dados + "\n");
 
 	public static string Saved() => File.ReadAllText("PlayerPrefs.txt").Split('\t')[1].Trim();
+
+	// The text of the last button of that style that `screen` printed.
+	public static string Label(string output, string style) => Lines(output).Last(l => l.StartsWith($"button {style} ")).Split('"')[1];
+
+	// The last position that `objects` printed for that object.
+	public static float[] Position(string output, string name) => Lines(output).Last(l => l.StartsWith($"object {name} "))
+		.Split(' ').TakeLast(3).Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 
 	public static string[] Lines(string output) => output.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
 }
