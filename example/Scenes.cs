@@ -33,6 +33,7 @@ public static partial class Scenes
 			}
 		});
 		Scene("fase1", Fase1);
+		Scene("fase2", Fase2);
 	}
 
 	// Every scene holds salvatudo, so each scene restores on load and saves on unload.

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,12 +20,20 @@ static class Play
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsLiteral && !f.IsInitOnly))
 			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		return Capture(() => Shell.Start(part), commands);
+	}
+
+	// Goes on with the run in progress.
+	public static string More(params string[] commands) => Capture(() => { }, commands);
+
+	static string Capture(Action start, string[] commands)
+	{
 		var output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
 		try
 		{
-			Shell.Start(part);
+			start();
 			// The scene stays for the test to look at, unless the run ended.
 			foreach (string c in commands.SelectMany(c => c.Split('\n')))
 				if (!Shell.Run(c))
@@ -48,6 +57,13 @@ static class Play
 	// The last position that `objects` printed for that object.
 	public static float[] Position(string output, string name) => Lines(output).Last(l => l.StartsWith($"object {name} "))
 		.Split(' ').TakeLast(3).Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+
+	// A copy of a prefab's template where the spawner would make it, but touching the hero.
+	public static void Drop(string template, float height = 1)
+	{
+		GameObject prefab = Engine.objects.First(o => o.name == template);
+		UnityEngine.Object.Instantiate(prefab, GameObject.Find("personagem").transform.position + new Vector3(0, height, 0), Quaternion.identity);
+	}
 
 	public static string[] Lines(string output) => output.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
 }
