@@ -34,6 +34,7 @@ public static partial class Scenes
 		});
 		Scene("fase1", Fase1);
 		Scene("fase2", Fase2);
+		Scene("fase3", Fase3);
 	}
 
 	// Every scene holds salvatudo, so each scene restores on load and saves on unload.
