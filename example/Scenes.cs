@@ -35,6 +35,7 @@ public static partial class Scenes
 		Scene("fase1", Fase1);
 		Scene("fase2", Fase2);
 		Scene("fase3", Fase3);
+		Scene("fase4", Fase4);
 	}
 
 	// Every scene holds salvatudo, so each scene restores on load and saves on unload.
