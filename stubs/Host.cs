@@ -112,7 +112,7 @@ namespace UnityEngine
 		public static float Range(float min, float max)
 		{
 			if (rng == null) Seed();
-			return min + (float)rng.NextDouble() * (max - min);
+			return min + (float)(rng.Next() / (double)(int.MaxValue - 1)) * (max - min);
 		}
 	}
 
