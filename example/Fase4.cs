@@ -1,6 +1,7 @@
 // Scene fase4, the climb over the rising water: the hero with its ground and death sensors, a
 // starting platform, the water, the backdrop, and the creature spawner on a child of the camera,
-// a little under the hero, so that what it spawns lies within the hero's reach.
+// at its height, one unit under the hero: what it spawns lies within the hero's reach, and one
+// bounce from the newest creature rises past the 5 units above it that bring the next spawn.
 using System.Linq;
 using UnityEngine;
 
@@ -26,7 +27,7 @@ public static partial class Scenes
 		agua.transform.localScale = new Vector3(20, 1, 1);
 		agua.AddComponent<BoxCollider2D>();
 		GameObject backdrop = Obj("cenario4", 0, 23, 6);
-		GameObject criador = Obj("criador", 0, -5, 0, camera);
+		GameObject criador = Obj("criador", 0, -4, 0, camera);
 		GameObject[] creatures = { Creature("passaro", ground), Creature("pteroazul", ground), Creature("pterovermelho", morre),
 			Creature("pegasus", ground), Creature("fenix", morre) };
 		Transform[] bird = Checks(creatures[0]), ptero = Checks(creatures[1]);
