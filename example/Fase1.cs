@@ -36,7 +36,7 @@ public static partial class Scenes
 		Obj("cenariofase1b", 2.1f, 35.60615f, 0).AddComponent<cenariofase1b>();
 		GameObject chao = Obj("testecenario", 2.1f, 0, 1);
 		chao.AddComponent<Renderer>();
-		chao.AddComponent<testecenario>();
+		chao.AddComponent<testecenario>().speed = 1;
 		Obj("personagemsomfase1").AddComponent<AudioSource>().gameObject.AddComponent<personagemsomfase1>();
 		foreach (GameObject hole in holes) hole.AddComponent<moviburacofase1>();
 		pegafogo.AddComponent<movimacafase2>();

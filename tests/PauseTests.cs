@@ -23,6 +23,9 @@ public class PauseTests
 		// Part 2's climb reloads its own level; the others go through recomesa.
 		Assert.Contains(part == 2 && level == "fase4" ? "level fase4\nlevel fase4" : $"level recomesa\nlevel {level}", restart);
 		Assert.Contains("level menufase", Play.Run(part, "load " + level, "frames 5", "press escape", "frames 1", "tap 800 500", "frames 1"));
+		// The level then picked from the level menu starts unpaused.
+		Play.More("tap 100 100", "frames 2");
+		Assert.Equal(0, salvatudo.pause);
 		if (part == 2)
 		{
 			Play.Run(2, "load " + level, "frames 5", "press escape", "frames 1", "press escape", "frames 1");

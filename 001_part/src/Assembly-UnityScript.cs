@@ -199,17 +199,18 @@ public class movijo : MonoBehaviour
         if (salvatudo.pause == 0)
         {
             // The label is the counter salvatudo.cranio turned into a string. Pressing the button
-            // starts the helmet the same way the red fruit does; no count is checked or spent
-            // here.
-            if (GUI.Button(new Rect(Screen.width / 1.2f, Screen.height / 2.4f, Screen.width / 6, Screen.width / 6), RuntimeServices.op_Addition(string.Empty, salvatudo.cranio), guimacaverme))
+            // spends one of them and starts the helmet the same way the red fruit does.
+            if (GUI.Button(new Rect(Screen.width / 1.2f, Screen.height / 2.4f, Screen.width / 6, Screen.width / 6), RuntimeServices.op_Addition(string.Empty, salvatudo.cranio), guimacaverme) && salvatudo.cranio > 0)
             {
+                salvatudo.cranio = salvatudo.cranio - 1;
                 macavermelha = 1;
                 tempver = 0;
             }
-            // Starts the dragon form with a fresh 500-frame timer. Like the helmet button, it
-            // checks no counter.
-            if (GUI.Button(new Rect(Screen.width / 1.2f, Screen.height / 1.9f, Screen.width / 6, Screen.width / 6), RuntimeServices.op_Addition(string.Empty, salvatudo.dragao), guipegafogo))
+            // Spends one of salvatudo.dragao and starts the dragon form with a fresh 500-frame
+            // timer.
+            if (GUI.Button(new Rect(Screen.width / 1.2f, Screen.height / 1.9f, Screen.width / 6, Screen.width / 6), RuntimeServices.op_Addition(string.Empty, salvatudo.dragao), guipegafogo) && salvatudo.dragao > 0)
             {
+                salvatudo.dragao = salvatudo.dragao - 1;
                 dragao = 1;
                 tempdrag = 0;
             }
@@ -443,11 +444,12 @@ public class movijo : MonoBehaviour
                 {
                     animato.SetBool("dinoatirando", false);
                 }
-                // The fire ends once the counter, started at -10, reaches 8. The inner check is
-                // always true here, so tempo is reset to 0.
-                if (tempo == 8)
+                // The fire and the hit end once the counter, started at -10 or -15, reaches 8. With
+                // lado 1 the block further down ends them and steps the walk frame instead.
+                if (tempo == 8 && lado == 0)
                 {
                     meditemp = 0;
+                    pulo = 0;
                     fogo = 0;
                     if (tempo >= 8)
                     {
@@ -879,7 +881,7 @@ public class CriaGelo : MonoBehaviour
 }
 
 /// <summary>
-/// Scenery strip that scrolls left 0.03 per frame until it passes x = -30, then jumps to 65.48 to
+/// Scenery strip that scrolls left 0.03 per frame until it passes x = -30, then jumps to 65.5 to
 /// loop. It stops when movigelo.mortegelo is set.
 /// </summary>
 [Serializable]
@@ -901,7 +903,7 @@ public class cenariofase3_2 : MonoBehaviour
             transform.Translate(-0.03f, 0, 0);
             if (!(transform.position.x >= -30))
             {
-                float x = 65.48f;
+                float x = 65.5f;
                 Vector3 position = transform.position;
                 float num = position.x = x;
                 Vector3 vector = transform.position = position;
@@ -933,8 +935,7 @@ public class cenfase3 : MonoBehaviour
             transform.Translate(-0.03f, 0, 0);
             if (!(transform.position.x >= -30))
             {
-                // This wrap point is 65.5, while cenariofase3_2 uses 65.48. Both strips must stay
-                // in step so the looped backgrounds keep lining up.
+                // The same wrap point as cenariofase3_2, so the looped backgrounds keep lining up.
                 float x = 65.5f;
                 Vector3 position = transform.position;
                 float num = position.x = x;

@@ -46,8 +46,6 @@ public class Gameover: MonoBehaviour {
 	}
 
 	void OnGUI () {
-		// fase 4 can be loaded from here, but Update copies no fase 4 values, so its score stays
-		// as last set.
 		if (GUI.Button(new Rect(0, Screen.height / 2, Screen.width / 2, Screen.height / 5), "", play)) {
 			if (salvatudo.fase == 1) Application.LoadLevel("fase1");
 			if (salvatudo.fase == 2) Application.LoadLevel("fase2");
@@ -90,6 +88,12 @@ public class Gameover: MonoBehaviour {
 			ponto = salvatudo.pontofase3;
 			recorde = salvatudo.recordfase3;
 			morte = salvatudo.mortefase3;
+		}
+		// Level 4 keeps no death count, so morte keeps its previous value there.
+		if (salvatudo.fase == 4) {
+			if (Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel("fase4");
+			ponto = salvatudo.pontofase4;
+			recorde = salvatudo.recordfase4;
 		}
 
 		recordes.fontSize = Screen.width / 8;

@@ -66,8 +66,10 @@ public class botaoandar: MonoBehaviour {
 				salvatudo.pause = 0;
 				Application.LoadLevel("recomesa");
 			}
-			if (GUI.Button(new Rect(Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), "", pmenu))
+			if (GUI.Button(new Rect(Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), "", pmenu)) {
+				salvatudo.pause = 0;
 				Application.LoadLevel("menufase");
+			}
 			// Drawn last so the full-screen pause image does not block the buttons above it.
 			GUI.Button(new Rect(0, 0, Screen.width, Screen.height), "", pause);
 		}

@@ -53,8 +53,10 @@ public class camera4 : MonoBehaviour {
 								Application.LoadLevel ("recomesa");
 						}
 		
-						if (GUI.Button (new Rect (Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), string.Empty, pmenu))
+						if (GUI.Button (new Rect (Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), string.Empty, pmenu)) {
+								salvatudo.pause = 0;
 								Application.LoadLevel ("menufase");
+						}
 		
 						if (GUI.Button (new Rect (0, 0, Screen.width, Screen.height), string.Empty, pause)) {
 				}

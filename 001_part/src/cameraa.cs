@@ -70,7 +70,10 @@ public class cameraa : MonoBehaviour
 				Application.LoadLevel("recomesa");
 			}
 			if(GUI.Button(new Rect(Screen.width/3,Screen.height/1.8f,Screen.width/1.5f,Screen.height/4),"",pmenu))
+			{
+				salvatudo.pause = 0;
 				Application.LoadLevel("menufase");
+			}
 			
 
 			

@@ -71,8 +71,10 @@ public class moviflyp : MonoBehaviour {
 								Application.LoadLevel ("recomesa");
 						}
 		
-						if (GUI.Button (new Rect (Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), string.Empty, pmenu))
+						if (GUI.Button (new Rect (Screen.width / 3, Screen.height / 1.8f, Screen.width / 1.5f, Screen.height / 4), string.Empty, pmenu)) {
+								salvatudo.pause = 0;
 								Application.LoadLevel ("menufase");
+						}
 		
 						// Full-screen button with no action, drawn last so taps outside the menu
 						// buttons do nothing.

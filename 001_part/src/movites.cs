@@ -95,9 +95,10 @@ public class movites: MonoBehaviour {
 				Vector3 pos;
 				Vector3 escala;
 
-				// Death plays each frame: the hero shrinks by 0.01 a frame while the world halts.
+				// Death: the sound starts on its first frame and the hero shrinks by 0.01 a frame
+				// while the world halts.
 				if (morte == 1) {
-					audio.Play();
+					if (diminui == 1.5f) audio.Play();
 
 					pos = transform.position;
 					pos.z = -10;

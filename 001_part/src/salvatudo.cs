@@ -120,6 +120,8 @@ public class salvatudo : MonoBehaviour
 		
 		linguagem = int.Parse(dadosdinonovo[14]);
 		vidas = int.Parse(dadosdinonovo[15]);
+		if(dadosdinonovo.Length > 17)
+			recordfase4 = int.Parse(dadosdinonovo[16]);
 		
 		}
 		
@@ -127,8 +129,9 @@ public class salvatudo : MonoBehaviour
 	void OnDisable()
 		//armazena os dados
 	{
-		// Saves 16 '/'-terminated fields, indexed 0..15 by OnEnable. The trailing '/' adds an
-		// empty 17th part that is never read. Level 4 is not saved.
+		// Saves 17 '/'-terminated fields, indexed 0..16 by OnEnable; the level 4 record comes last,
+		// so a save from before it still loads. The trailing '/' adds an empty part that is never
+		// read.
 		dados = "";
 		dados = dados + modo + "/";
 		dados = dados + fase+ "/";
@@ -149,6 +152,7 @@ public class salvatudo : MonoBehaviour
 		
 		dados = dados + linguagem + "/";
 		dados = dados + vidas + "/";
+		dados = dados + recordfase4 + "/";
 		
 		PlayerPrefs.SetString("DadosDino",dados);
 

@@ -152,12 +152,8 @@ public class botaoandarfase2 : MonoBehaviour
 	}
 	private void Update()
 	{
-		// GetKey on "p" is true every frame it is held, so holding it flips pause each frame.
-		if (Input.GetKeyDown(KeyCode.Escape) || Input.GetKey("p"))
+		if (Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown("p"))
 		{
-			// Calling OnGUI from Update draws nothing useful; the toggle below is what changes
-			// state.
-			this.OnGUI();
 			if (salvatudo.pause == 0)
 			{
 				salvatudo.pause = 1;

@@ -12,13 +12,13 @@ public class cenariofase3a : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			if (salvatudo.pause == 0 && movigeloc.mortegelo == 0 ) {
-					// Scrolls at 0.03 per frame and wraps to about 65.5 past -30 to tile with the
+					// Scrolls at 0.03 per frame and wraps to 65.5 past -30 to tile with the
 					// other background piece.
 					transform.Translate(-0.03f, 0f, 0f);
 				if (transform.position.x < -30f) {
 						pZ = transform.position.z;
 						pY = transform.position.y;
-						gameObject.transform.position = new Vector3(65.48f, pY, pZ);
+						gameObject.transform.position = new Vector3(65.5f, pY, pZ);
 				}
 			}
 	}

@@ -12,8 +12,7 @@ public class cenariofase3b : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			if (salvatudo.pause == 0 && movigeloc.mortegelo == 0 ) {
-					// Same scroll as cenariofase3a but wraps at 65.5, slightly apart from its
-					// partner's 65.48.
+					// Same scroll and wrap point as cenariofase3a.
 					transform.Translate(-0.03f, 0f, 0f);
 				if (transform.position.x < -30f) {
 						pZ = transform.position.z;

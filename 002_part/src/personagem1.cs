@@ -130,7 +130,7 @@ public class personagem1 : MonoBehaviour {
 		
 		
 		if(morte==1){
-			audio.Play ();
+			if(diminui==1.5f) audio.Play ();
 			
 			// pepy keeps the y after the 1.5 offset, before the position is replaced by dirx,
 			// diry.

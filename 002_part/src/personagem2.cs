@@ -250,8 +250,10 @@ void Update () {
 		else{
 		animato.SetBool ("dinoatirando", false);	
 		}
-		if(tempo == 8){
+		// With lado 1 the block further down ends the fire and the hit and steps estado instead.
+		if(tempo == 8 && lado == 0){
 			meditemp = 0;
+			pulo = 0;
 			fogo = 0;
 			if (tempo >= 8){
 					tempo = 0; }

@@ -120,7 +120,6 @@ public class personagem3 : MonoBehaviour {
 		}
 		if (Input.GetKeyDown (KeyCode.Escape) || Input.GetKeyDown ("p")) {
 			if (salvatudo.morte != 1) {
-					OnGUI ();
 					if (salvatudo.pause == 0) {
 							salvatudo.pause = 1;
 					} else {
@@ -189,8 +188,6 @@ public class personagem3 : MonoBehaviour {
 			if (velo > -0.12) {
 					velo = velo - 0.004f;
 			}
-		} else {
-			OnGUI ();
 		}
 	}
 }

@@ -95,7 +95,7 @@ private Animator animato;
 		// This block runs even while paused. When unpaused the block below also adds to tempmorte,
 		// so the game-over scene comes after about 16 frames instead of 31.
 		if (morte >= 1) {
-			this.audio.Play();
+			if(tempmorte==0) this.audio.Play();
 			tempmorte++;
 			if(tempmorte>30){
 			salvatudo.morte=2;

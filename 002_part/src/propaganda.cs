@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Banner ad timer: after 700 frames ShowAds is called every frame and a second counter hides the
-/// ad every 1500 of those frames.
+/// Banner ad timer: 700 frames after the start or the last hide ShowAds is called every frame, and
+/// a second counter hides the ad after 1500 of those frames and starts the wait again.
 /// </summary>
 public class propaganda : MonoBehaviour {
 	private int templigado;
@@ -24,6 +24,7 @@ public class propaganda : MonoBehaviour {
 		}
 		if (tempdesligado >= 1500){
 		tempdesligado = 0;
+		templigado = 0;
 		AdvertisementHandler.HideAds();
 		}
 	}

@@ -47,13 +47,12 @@ public class rotacaoc : MonoBehaviour {
 				pX = transform.position.x;
 				gameObject.transform.position = new Vector3(pX, pY, -15);
 				teste = transform.rotation.z;
-				// rotation.z is a quaternion component, not degrees, yet the clamp writes it back
-				// as degrees.
+				// rotation.z is a quaternion component, and the clamp writes it back as one.
 				if (transform.rotation.z < -0.6658816) {
 				pZ = transform.rotation.z;
 				pY = transform.rotation.y;
 				pX = transform.rotation.x;
-					transform.eulerAngles = new Vector3 (pX, pY, -0.6658816f);
+					transform.rotation = new Quaternion (pX, pY, -0.6658816f, transform.rotation.w);
 				}
 				if(tempmorte > 50){
 				salvatudo.morte = 0;
@@ -80,14 +79,14 @@ public class rotacaoc : MonoBehaviour {
 				pX = transform.rotation.x;
 				
 				
-					transform.eulerAngles = new Vector3 (pX, pY, -0.25f);
+					transform.rotation = new Quaternion (pX, pY, -0.25f, transform.rotation.w);
 					teste = transform.rotation.z;
 						}
 		if (transform.rotation.z > 0.258819) {
 		pZ = transform.rotation.z;
 				pY = transform.rotation.y;
 				pX = transform.rotation.x;
-					transform.eulerAngles = new Vector3 (pX, pY, 0.258819f);
+					transform.rotation = new Quaternion (pX, pY, 0.258819f, transform.rotation.w);
 					}
 		}
 	}

@@ -27,7 +27,7 @@ public class rotacaoimac : MonoBehaviour {
 				pZ = transform.rotation.z;
 				pY = transform.rotation.y;
 				pX = transform.rotation.x;
-					transform.eulerAngles = new Vector3 (pX, pY, -0.6658816f);
+					transform.rotation = new Quaternion (pX, pY, -0.6658816f, transform.rotation.w);
 				}
 				// Only clears the flags; the scene change is done by rotacaoc.
 				if(tempmorte > 50){
@@ -43,14 +43,14 @@ public class rotacaoimac : MonoBehaviour {
 				pX = transform.rotation.x;
 				
 				
-					transform.eulerAngles = new Vector3 (pX, pY, -0.25f);
+					transform.rotation = new Quaternion (pX, pY, -0.25f, transform.rotation.w);
 					teste = transform.rotation.z;
 						}
 		if (transform.rotation.z > 0.258819) {
 		pZ = transform.rotation.z;
 				pY = transform.rotation.y;
 				pX = transform.rotation.x;
-					transform.eulerAngles = new Vector3 (pX, pY, 0.258819f);
+					transform.rotation = new Quaternion (pX, pY, 0.258819f, transform.rotation.w);
 					}
 		}
 }

@@ -12,9 +12,8 @@ public class testecenario : MonoBehaviour
 
 	private void Update()
 	{
-		// The offset is set, not accumulated. The texture holds still while the speed stays
-		// constant.
-		offset = moviburacofase1.velocidade;
+		// The offset gathers the holes' step each frame, so the texture scrolls with them.
+		offset += moviburacofase1.velocidade;
 		currentMaterial.SetTextureOffset("_MainTex", new Vector2(0f, offset * speed));
 	}
 }
